@@ -1,0 +1,70 @@
+using System;
+using System.Linq;
+using dataLinq;
+using System.Data.SqlClient;
+using System.Data.Linq;
+using System.Data.Linq.Mapping; 
+
+namespace dataAcess
+{
+    /// <summary>
+    /// Holds one to-do list for each employee.
+    /// </summary>
+    public class dalTodolist
+    {
+
+        dbLinqDataContext objDataContext = new dbLinqDataContext();
+
+
+        public void insertRecord(todolist localTable)
+        {
+            objDataContext.todolist.InsertOnSubmit(localTable);
+            objDataContext.SubmitChanges();
+        }
+
+        /// <summary>
+        /// Returns null when there is no list and also when there are duplicates.
+        /// </summary>
+        public todolist selectRecord(int employeeId)
+        {
+            try
+            {
+                return (from p in objDataContext.todolist
+                        where p.employeeId == employeeId
+                        select p).Single();
+            }
+            catch
+            {
+                return null;
+            }
+        }
+        public void updateRecord(todolist localTable)
+        {
+            try
+            {
+                // Attach fails when the object is already tracked. That failure, and a failure to
+                // update a missing row, both send the object to the insert below.
+                objDataContext.todolist.Attach(localTable);
+                objDataContext.Refresh(RefreshMode.KeepCurrentValues, localTable);
+                objDataContext.SubmitChanges(ConflictMode.ContinueOnConflict);
+            }
+            catch
+            {
+                // Falls back to an insert, which can fail again if the row already exists.
+                insertRecord(localTable);
+            }
+        }
+    /// <summary>
+        /// 删除
+    /// </summary>
+    /// <param name="employeeId"></param>
+        public void deleteRecord(int employeeId)
+        {
+            // Deletes all of the employee's to-do rows in a single submit.
+            objDataContext.todolist.DeleteAllOnSubmit((from p in objDataContext.todolist
+                                                              where p.employeeId == employeeId
+                                                              select p));
+            objDataContext.SubmitChanges();
+        }
+    }
+}

@@ -54,3 +54,10 @@ public class WorkLogFixture
 public class WorkLogCollection : ICollectionFixture<WorkLogFixture>
 {
 }
+
+/// <summary>Company, department and employee numbers that no other test uses.</summary>
+public static class Ids
+{
+    static int last = 1000;
+    public static int Next() => System.Threading.Interlocked.Increment(ref last);
+}

@@ -233,7 +233,7 @@ namespace dataAcess
         {
             try
             {
-                return objDataContext.employee.Where(p => p.departmentId == departmentId && p.isActive == 1).OrderBy(p => p.xv).ToList();
+                return objDataContext.employee.Where(p => p.departmentId == departmentId && p.isActive == 1 && p.employeeId != employeeId).OrderBy(p => p.xv).ToList();
 
             }
             catch (Exception ex)

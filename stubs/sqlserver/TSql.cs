@@ -136,14 +136,25 @@ static class TSql
         return sb.ToString().Trim();
     }
 
-    /// <summary>Writes tokens [from, to) in PostgreSQL; TOP (n) of this level becomes LIMIT n at its end.</summary>
+    /// <summary>
+    /// Writes tokens [from, to) in PostgreSQL; TOP (n) of this level becomes LIMIT n at its end, and
+    /// ORDER BY sorts NULL lowest, as SQL Server does.
+    /// </summary>
     static void Emit(List<Token> st, int from, int to, StringBuilder sb)
     {
         string limit = null;
+        bool order = false, desc = false;
         for (int i = from; i < to; i++)
         {
             var t = st[i];
             string up = t.Upper;
+            if (up == "BY" && i > from && st[i - 1].Upper == "ORDER") order = true;
+            else if (up == "DESC" && order) desc = true;
+            else if (t.Text == "," && order)
+            {
+                sb.Append(desc ? " NULLS LAST" : " NULLS FIRST");
+                desc = false;
+            }
             if (t.Text == "(")
             {
                 int close = Match(st, i);
@@ -211,6 +222,7 @@ static class TSql
             else if (t.Kind == Kind.Str) sb.Append(' ').Append(t.Text);
             else Append(sb, t.Text);
         }
+        if (order) sb.Append(desc ? " NULLS LAST" : " NULLS FIRST");
         if (limit != null) sb.Append(" LIMIT ").Append(limit.Trim());
     }
 

@@ -50,8 +50,10 @@ namespace dataAcess
             }
             catch
             {
-                // Falls back to an insert, which can fail again if the row already exists.
-                insertRecord(localTable);
+                // Falls back to inserting a copy through a new context, since the failed one still
+                // holds the attached object; it can fail again if the row already exists.
+                objDataContext = new dbLinqDataContext();
+                insertRecord(new todolist { employeeId = localTable.employeeId, details = localTable.details });
             }
         }
     /// <summary>

@@ -44,7 +44,7 @@ class TdsSession
 {
     const byte DONE = 0xFD, DONEPROC = 0xFE, DONEINPROC = 0xFF;
     const ushort DoneMore = 0x01, DoneError = 0x02, DoneCount = 0x10, DoneAttn = 0x20;
-    static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+    public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
     readonly NetworkStream net;
     int packetSize = 4096;
@@ -254,7 +254,7 @@ class TdsSession
                 Statement(w, statements[i], ps, doneToken, rpc || !last ? DoneMore : (ushort)0);
             }
         }
-        catch (Exception e) when (e is PostgresException || e is NpgsqlException || e is InvalidOperationException || e is FormatException)
+        catch (Exception e) when (!(e is IOException))
         {
             string msg = e is PostgresException pe ? pe.MessageText : e.Message;
             Console.WriteLine("error: " + msg + "\n  in: " + sql);
@@ -463,7 +463,7 @@ class TdsWriter
             if (t == typeof(int) || t == typeof(long) || t == typeof(short)) { kinds[i] = 'i'; Byte(0x26); Byte(4); }
             else if (t == typeof(bool)) { kinds[i] = 'b'; Byte(0x68); Byte(1); }
             else if (t == typeof(DateTime)) { kinds[i] = 'd'; Byte(0x6F); Byte(8); }
-            else if (t == typeof(string) || t == typeof(char)) { kinds[i] = 's'; Byte(0xE7); UShort(0xFFFF); Bytes(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }); }
+            else if (t == typeof(string) || t == typeof(char)) { kinds[i] = 's'; Byte(0xE7); UShort(0xFFFF); Bytes(TdsSession.Collation); }
             else throw new FormatException("unsupported result type " + rd.GetDataTypeName(i));
             BVarChar(rd.GetName(i));
         }
@@ -493,6 +493,7 @@ class TdsWriter
                         var d = rd.GetDateTime(i);
                         int days = (int)(d.Date - Epoch).TotalDays;
                         long ticks = (long)Math.Round((d - d.Date).Ticks * 300.0 / TimeSpan.TicksPerSecond);
+                        if (ticks == 300L * 86400) { days++; ticks = 0; }
                         Byte(8); Int(days); Int((int)ticks);
                     }
                     break;

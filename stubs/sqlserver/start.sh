@@ -5,7 +5,7 @@
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 port="${SQLSTUB_PORT:-1433}"
-pg_ctlcluster 15 main start 2>/dev/null || service postgresql start
+pg_isready -q -h 127.0.0.1 || pg_ctlcluster 15 main start || service postgresql start
 for i in $(seq 1 30); do pg_isready -q -h 127.0.0.1 && break; sleep 1; done
 su postgres -c "psql -q -c \"DO \\\$\\\$ BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname='sqlstub') THEN CREATE ROLE sqlstub LOGIN SUPERUSER PASSWORD 'sqlstub'; END IF; END \\\$\\\$;\""
 if [ -f "$here/stand-in.pid" ] && kill -0 "$(cat "$here/stand-in.pid")" 2>/dev/null; then

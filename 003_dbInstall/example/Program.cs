@@ -12,7 +12,12 @@ class Program
     static int Main(string[] args)
     {
         var installer = new dbInstall.installDb();
-        installer.Context = new InstallContext(null, args);
+        installer.Context = new InstallContext();
+        foreach (var arg in args)
+        {
+            int eq = arg.IndexOf('=');
+            if (eq > 0) installer.Context.Parameters[arg.Substring(0, eq)] = arg.Substring(eq + 1);
+        }
         try
         {
             installer.Install(new Hashtable());

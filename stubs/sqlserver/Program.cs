@@ -57,6 +57,12 @@ class TdsSession
 
     public void Run()
     {
+        try { Serve(); }
+        finally { pg?.Dispose(); }
+    }
+
+    void Serve()
+    {
         while (ReadMessage(out byte type, out byte status, out byte[] msg))
         {
             if ((status & 0x08) != 0) ResetConnection();

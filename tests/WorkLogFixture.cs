@@ -34,11 +34,17 @@ public class WorkLogFixture
         return dir;
     }
 
-    /// <summary>Calls installDb.Install as InstallUtil does, with the context parameters.</summary>
+    /// <summary>Calls installDb.Install as InstallUtil does: the context parameters keep their values as given.</summary>
     public static void Install(string server, string targetdir, string docs)
     {
         var installer = new dbInstall.installDb();
-        installer.Context = new InstallContext(null, new[] { "server=" + server, "user=sa", "pwd=secret", "dbname=" + docs, "targetdir=" + targetdir });
+        installer.Context = new InstallContext();
+        var parameters = installer.Context.Parameters;
+        parameters["server"] = server;
+        parameters["user"] = "sa";
+        parameters["pwd"] = "secret";
+        parameters["dbname"] = docs;
+        parameters["targetdir"] = targetdir;
         try
         {
             installer.Install(new Hashtable());

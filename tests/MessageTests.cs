@@ -53,8 +53,8 @@ public class MessageTests
         int id = Add(Message(reader, "work", "Plan", 1));
 
         Assert.Null(new dalMess().selectRecordSingeById(other, id));
-        new dalMess().updateRecord(other, id, "stolen");
-        new dalMess().updateRecord(other, id, 0);
+        Assert.Throws<InvalidOperationException>(() => new dalMess().updateRecord(other, id, "stolen"));
+        Assert.Throws<InvalidOperationException>(() => new dalMess().updateRecord(other, id, 0));
         new dalMess().deleteRecord(other, id);
         var untouched = new dalMess().selectRecordSingeById(reader, id);
         Assert.Equal("work", untouched.tag);
@@ -80,6 +80,14 @@ public class MessageTests
         Add(Message(reader + 1, "work", "d", 4, report));
 
         Assert.Equal(new[] { newer, older }, new dalMess().selectRelationRecord(reader, report).Select(m => m.messId));
+    }
+
+    [Fact]
+    public void AFailedInsertReachesTheCaller()
+    {
+        int reader = Ids.Next();
+        Assert.ThrowsAny<Exception>(() => Add(Message(reader, "work", new string('x', 51), 1)));
+        Assert.Empty(new dalMess().selectRelationRecord(reader, 0));
     }
 
     [Fact]
@@ -158,6 +166,11 @@ public class TempletTodolistKeywordAndLogTests
         new dalTodolist().insertRecord(new todolist { employeeId = employee, details = "call Li" });
         new dalTodolist().updateRecord(new todolist { employeeId = employee, details = "call Li; write report" });
         Assert.Equal("call Li; write report", new dalTodolist().selectRecord(employee).details);
+        var dal = new dalTodolist();
+        var tracked = dal.selectRecord(employee);
+        tracked.details = "write report";
+        dal.updateRecord(tracked);
+        Assert.Equal("write report", new dalTodolist().selectRecord(employee).details);
 
         new dalTodolist().updateRecord(new todolist { employeeId = fresh, details = "first item" });
         Assert.Equal("first item", new dalTodolist().selectRecord(fresh).details);

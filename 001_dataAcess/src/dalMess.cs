@@ -20,8 +20,7 @@ namespace dataAcess
         /// <param name="localTable"></param>
         public void insertRecord(dataLinq.mess localTable)
         {
-            // Any failure to insert is swallowed, so callers cannot tell whether the row was
-            // stored.
+            // A failure to insert goes to the caller, so the caller can tell the row was not stored.
             try
             {
                 objDataContext.mess.InsertOnSubmit(localTable);
@@ -29,6 +28,7 @@ namespace dataAcess
             }
             catch
             {
+                throw;
             }
         }
 
@@ -44,6 +44,7 @@ namespace dataAcess
             }
             catch
             {
+                throw;
             }
 
         }
@@ -65,15 +66,14 @@ namespace dataAcess
         {
             try
             {
-                // Single throws when no row matches this reader, so the update is silently
-                // skipped.
+                // Single throws when no row matches this reader, and the caller gets that failure.
                 var singe = objDataContext.mess.Where(p => p.reader == reader && p.messId == messId).Single();
                 singe.tag = tagName;
                 objDataContext.SubmitChanges();
             }
             catch
             {
-               
+                throw;
             }
            
 
@@ -88,7 +88,7 @@ namespace dataAcess
             }
             catch
             {
-               
+                throw;
 
             }
 

@@ -41,7 +41,7 @@ namespace dataAcess
 
         /// <summary>
         /// Returns null when there is no row and also when there is more than one, because the
-        /// failure from Single is swallowed.
+        /// failure from Single is swallowed; a database failure goes to the caller.
         /// </summary>
         public reportNotSubmit selectRecord(int employeeId)
         {
@@ -51,7 +51,7 @@ namespace dataAcess
                         where p.employeeId == employeeId
                         select p).Single();
             }
-            catch
+            catch (InvalidOperationException)
             {
                 return null;
             }

@@ -42,17 +42,25 @@ namespace dataAcess
         {
             try
             {
-                // Attach fails when the object is already tracked. That failure, and a failure to
-                // update a missing row, both send the object to the insert below.
-                objDataContext.todolist.Attach(localTable);
-                objDataContext.Refresh(RefreshMode.KeepCurrentValues, localTable);
+                // A list this context already tracks is only submitted. A detached one is attached
+                // first, and refreshing it fails when it has no row yet.
+                if (objDataContext.todolist.GetOriginalEntityState(localTable) == null)
+                {
+                    objDataContext.todolist.Attach(localTable);
+                    objDataContext.Refresh(RefreshMode.KeepCurrentValues, localTable);
+                }
                 objDataContext.SubmitChanges(ConflictMode.ContinueOnConflict);
             }
             catch
             {
-                // Falls back to inserting a copy through a new context, since the failed one still
-                // holds the attached object; it can fail again if the row already exists.
+                // Only a list with no row yet falls back to inserting a copy through a new context,
+                // since the failed one still holds the attached object; any other failure goes to
+                // the caller.
                 objDataContext = new dbLinqDataContext();
+                if (selectRecord(localTable.employeeId) != null)
+                {
+                    throw;
+                }
                 insertRecord(new todolist { employeeId = localTable.employeeId, details = localTable.details });
             }
         }

@@ -44,9 +44,11 @@ namespace dbInstall
 				Assembly thisExe = System.Reflection.Assembly.GetExecutingAssembly();
 				// The resource name is the assembly name, a dot, then the file name. If the
 				// resource is missing, the reader throws and this returns null.
-				System.IO.Stream file = thisExe.GetManifestResourceStream(thisExe.GetName().Name+"."+strName);
-				System.IO.StreamReader sqlText = new System.IO.StreamReader(file);
-				return sqlText.ReadToEnd();
+				using (System.IO.Stream file = thisExe.GetManifestResourceStream(thisExe.GetName().Name+"."+strName))
+				using (System.IO.StreamReader sqlText = new System.IO.StreamReader(file))
+				{
+					return sqlText.ReadToEnd();
+				}
 			}
 			catch
 			{
@@ -58,18 +60,21 @@ namespace dbInstall
 		{
 			string connectionString = String.Format("server={0};user id={1};password={2};database={3}",
 				server, user, pwd, DatabaseName);
-			SqlConnection myConnection = new SqlConnection(connectionString);
-			SqlCommand cmd=new SqlCommand(Sql,myConnection);
-			if(parameters!=null)
+			// The connection is disposed however the command ends.
+			using (SqlConnection myConnection = new SqlConnection(connectionString))
 			{
-				cmd.Parameters.AddRange(parameters);
+				SqlCommand cmd=new SqlCommand(Sql,myConnection);
+				if(parameters!=null)
+				{
+					cmd.Parameters.AddRange(parameters);
+				}
+				cmd.Connection.Open();
+				// The connection is opened with the target database named, and this switch also makes
+				// the command run there.
+				cmd.Connection.ChangeDatabase(DatabaseName);
+				cmd.ExecuteNonQuery();
+				cmd.Connection.Close();
 			}
-			cmd.Connection.Open();
-			// The connection is opened with the target database named, and this switch also makes
-			// the command run there.
-			cmd.Connection.ChangeDatabase(DatabaseName);
-			cmd.ExecuteNonQuery();
-			cmd.Connection.Close();
 		}
 
 		protected void AddDBTable(string strDBName)

@@ -1,4 +1,3 @@
-using SystemAlias = global::System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Linq;

@@ -144,11 +144,11 @@ namespace dataLinq
 			{
 				if ((this._reportDate1 != value))
 				{
-					this.Onreportdate1Changing(value);
+					this.OnreportDate1Changing(value);
 					this.SendPropertyChanging();
 					this._reportDate1 = value;
 					this.SendPropertyChanged("reportDate1");
-					this.Onreportdate1Changed();
+					this.OnreportDate1Changed();
 				}
 			}
 		}
@@ -164,11 +164,11 @@ namespace dataLinq
 			{
 				if ((this._reportDate2 != value))
 				{
-					this.Onreportdate2Changing(value);
+					this.OnreportDate2Changing(value);
 					this.SendPropertyChanging();
 					this._reportDate2 = value;
 					this.SendPropertyChanged("reportDate2");
-					this.Onreportdate2Changed();
+					this.OnreportDate2Changed();
 				}
 			}
 		}
@@ -577,11 +577,11 @@ namespace dataLinq
 		partial void OntitleChanging(string value);
 		partial void OntitleChanged();
 		
-		partial void Onreportdate1Changing(System.DateTime value);
-		partial void Onreportdate1Changed();
+		partial void OnreportDate1Changing(System.DateTime value);
+		partial void OnreportDate1Changed();
 		
-		partial void Onreportdate2Changing(System.DateTime value);
-		partial void Onreportdate2Changed();
+		partial void OnreportDate2Changing(System.DateTime value);
+		partial void OnreportDate2Changed();
 		
 		partial void OntdateChanging(System.Nullable<System.DateTime> value);
 		partial void OntdateChanged();

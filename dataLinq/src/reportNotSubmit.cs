@@ -202,11 +202,11 @@ namespace dataLinq
 			{
 				if ((this._reportDate1 != value))
 				{
-					this.Onreportdate1Changing(value);
+					this.OnreportDate1Changing(value);
 					this.SendPropertyChanging();
 					this._reportDate1 = value;
 					this.SendPropertyChanged("reportDate1");
-					this.Onreportdate1Changed();
+					this.OnreportDate1Changed();
 				}
 			}
 		}
@@ -222,11 +222,11 @@ namespace dataLinq
 			{
 				if ((this._reportDate2 != value))
 				{
-					this.Onreportdate2Changing(value);
+					this.OnreportDate2Changing(value);
 					this.SendPropertyChanging();
 					this._reportDate2 = value;
 					this.SendPropertyChanged("reportDate2");
-					this.Onreportdate2Changed();
+					this.OnreportDate2Changed();
 				}
 			}
 		}
@@ -428,11 +428,11 @@ namespace dataLinq
 		partial void OndetailsChanging(string value);
 		partial void OndetailsChanged();
 		
-		partial void Onreportdate1Changing(System.DateTime value);
-		partial void Onreportdate1Changed();
+		partial void OnreportDate1Changing(System.DateTime value);
+		partial void OnreportDate1Changed();
 		
-		partial void Onreportdate2Changing(System.DateTime value);
-		partial void Onreportdate2Changed();
+		partial void OnreportDate2Changing(System.DateTime value);
+		partial void OnreportDate2Changed();
 		
 		partial void OntdateChanging(System.DateTime value);
 		partial void OntdateChanged();

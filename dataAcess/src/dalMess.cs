@@ -20,33 +20,17 @@ namespace dataAcess
         /// <param name="localTable"></param>
         public void insertRecord(dataLinq.mess localTable)
         {
-            // A failure to insert goes to the caller, so the caller can tell the row was not stored.
-            try
-            {
-                objDataContext.mess.InsertOnSubmit(localTable);
-                objDataContext.SubmitChanges();
-            }
-            catch
-            {
-                throw;
-            }
+            objDataContext.mess.InsertOnSubmit(localTable);
+            objDataContext.SubmitChanges();
         }
 
         public void deleteRecord(int reader, int messId)
         {
-            try
-            {
-          // Filtering on reader as well as messId means an employee can only delete rows addressed
-          // to them.
-          var single = objDataContext.mess.Where(p => p.messId == messId&&p.reader==reader);
+            // Filtering on reader as well as messId means an employee can only delete rows addressed
+            // to them.
+            var single = objDataContext.mess.Where(p => p.messId == messId&&p.reader==reader);
             objDataContext.mess.DeleteAllOnSubmit(single);
             objDataContext.SubmitChanges();
-            }
-            catch
-            {
-                throw;
-            }
-
         }
 
         public dataLinq.mess selectRecordSingeById(int employeeId, int messId)
@@ -64,35 +48,16 @@ namespace dataAcess
 
         public void updateRecord(int reader, int messId,string tagName)
         {
-            try
-            {
-                // Single throws when no row matches this reader, and the caller gets that failure.
-                var singe = objDataContext.mess.Where(p => p.reader == reader && p.messId == messId).Single();
-                singe.tag = tagName;
-                objDataContext.SubmitChanges();
-            }
-            catch
-            {
-                throw;
-            }
-           
-
+            // Single throws when no row matches this reader, and the caller gets that failure.
+            var singe = objDataContext.mess.Where(p => p.reader == reader && p.messId == messId).Single();
+            singe.tag = tagName;
+            objDataContext.SubmitChanges();
         }
         public void updateRecord(int reader, int messId, int isNew)
         {
-            try
-            {
-                var singe = objDataContext.mess.Where(p => p.reader == reader && p.messId == messId).Single();
-                singe.isNew = isNew;
-                objDataContext.SubmitChanges();
-            }
-            catch
-            {
-                throw;
-
-            }
-
-
+            var singe = objDataContext.mess.Where(p => p.reader == reader && p.messId == messId).Single();
+            singe.isNew = isNew;
+            objDataContext.SubmitChanges();
         }
         /// <summary>
         /// 截取指定长度的汉字字符串
@@ -169,7 +134,7 @@ namespace dataAcess
                         // 21 to 40.
                         var qry = objDataContext.mess.Where(p => p.reader == employeeId).OrderByDescending(p=>p.tdate)
                             .Select(p => new { p.messId  ,p.title, p.senderName, p.isNew, p.reportId, p.tdate, p.hasReply, p.hasFile })
-                            .Skip(pagSize * (pag)).Take(pagSize); ;
+                            .Skip(pagSize * (pag)).Take(pagSize);
                      
                     foreach (var single in qry)
                         {
@@ -200,7 +165,7 @@ namespace dataAcess
                     default:
                         var qry1 = objDataContext.mess.Where(p => p.reader == employeeId && p.tag == tag).OrderByDescending(p => p.tdate)
                             .Select(p => new { p.messId, p.title, p.senderName, p.isNew, p.reportId, p.tdate, p.hasReply, p.hasFile })
-                           .Skip(pagSize * (pag)).Take(pagSize);   ;
+                           .Skip(pagSize * (pag)).Take(pagSize);
 
                         foreach (var single in qry1)
                         {

@@ -49,8 +49,7 @@ namespace dataAcess
             try
             {
 
-                List<department> localList = (from p in objDataContext.department where p.companyId == companyId orderby p.parentId select p).ToList();
-                return localList;
+                return (from p in objDataContext.department where p.companyId == companyId orderby p.parentId select p).ToList();
             }
             catch (Exception err)
             {
@@ -69,8 +68,7 @@ namespace dataAcess
 
                 // Pages are zero-based, ten rows each: pag 0 gives rows 1-10, pag 2 gives rows
                 // 21-30.
-                List<department> localList = (from p in objDataContext.department where p.companyId == companyId orderby p.parentId select p).Skip(10 * pag).Take(10).ToList();
-                return localList;
+                return (from p in objDataContext.department where p.companyId == companyId orderby p.parentId select p).Skip(10 * pag).Take(10).ToList();
             }
             catch (Exception err)
             {
@@ -93,8 +91,7 @@ namespace dataAcess
         /// </summary>
         public List<department> selectRecordByParent(int companyId, int parentId)
         {
-            List<department> localList = (from p in objDataContext.department where p.companyId == companyId && p.parentId == parentId orderby p.xv select p).ToList();
-            return localList;
+            return (from p in objDataContext.department where p.companyId == companyId && p.parentId == parentId orderby p.xv select p).ToList();
 
         }
         /// <summary>

@@ -78,7 +78,7 @@ namespace dataAcess
 
             try
             {
-                return (int)employeeNew.hasMail;
+                return employeeNew.hasMail;
             }
             catch
             {
@@ -311,8 +311,7 @@ namespace dataAcess
         {
             try
             {
-                employee employee = objDataContext.employee.Where(p => p.employeeId == employeeId).Single();
-                return employee;
+                return objDataContext.employee.Where(p => p.employeeId == employeeId).Single();
             }
             catch (Exception)
             {
@@ -324,7 +323,7 @@ namespace dataAcess
         {
             try
             {
-                return objDataContext.employee.Where(p => p.eName == eName && p.pwd == pwd && p.isActive == 1).ToList(); ;
+                return objDataContext.employee.Where(p => p.eName == eName && p.pwd == pwd && p.isActive == 1).ToList();
             }
             catch (Exception)
             {
@@ -334,7 +333,7 @@ namespace dataAcess
 
         public int employeeCount(int companyId)
         {
-            return objDataContext.employee.Where(p => p.companyId == companyId && p.isActive == 1).Count(); ;
+            return objDataContext.employee.Where(p => p.companyId == companyId && p.isActive == 1).Count();
         }
     }
 }

@@ -107,10 +107,9 @@ namespace dataAcess
         {
             try
             {
-                reportDetails result = (from p in objDataContext.reportDetails
-                                        where p.reportDetailsId == id
-                                        select p).Single();
-                return result;
+                return (from p in objDataContext.reportDetails
+                        where p.reportDetailsId == id
+                        select p).Single();
             }
             catch
             {

@@ -23,8 +23,7 @@ namespace dataAcess
             {
                 // Single throws when no row or more than one row matches; the catch turns both
                 // cases into null.
-                dataLinq.templet temFromdb = objDataContext.templet.Where(p => p.templetId == templetId && p.companyId == companyId).Single();
-                return temFromdb;
+                return objDataContext.templet.Where(p => p.templetId == templetId && p.companyId == companyId).Single();
             }
             catch { return null; }
 
@@ -36,8 +35,7 @@ namespace dataAcess
             {
                 // Looks up by code alone, across all companies; a code shared by two templets also
                 // yields null.
-                dataLinq.templet temFromdb = objDataContext.templet.Where(p => p.code==code).Single();
-                return temFromdb;
+                return objDataContext.templet.Where(p => p.code==code).Single();
 
             }
             catch { return null; }

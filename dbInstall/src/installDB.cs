@@ -22,7 +22,7 @@ namespace dbInstall
 			pwd=Context.Parameters["pwd"];
 			// The document folder path arrives in the "dbname" installer parameter. It is written
 			// to DocPath and created below.
-			upPath=Context.Parameters["dbname"];;
+			upPath=Context.Parameters["dbname"];
 			try
 			{
 				AddDBTable(dbname);
@@ -116,8 +116,7 @@ namespace dbInstall
 				throw new InstallException("找不到网站配置文件:"+Context.Parameters["targetdir"] + "/web.config");
 			}
 
-			XmlDocument doc;
-			doc = new XmlDocument();
+			XmlDocument doc = new XmlDocument();
 			doc.Load(fInfo.FullName);
 			bool done=false;
 			// This throws if configuration or connectionStrings is absent. Each "add" node must
